@@ -43,7 +43,7 @@ public class LaunchingThings : MonoBehaviour
 	{
 		// A fixed 2:3 aspect ratio keeps the column layout identical across different screens.
 		Camera.main.aspect = 0.6666667f;
-		DorbeVan.HideAddBanner ();
+		TeldetixAli.HideAddBanner ();
 		ShootBombAt = Random.Range (6, 16);
 		ShootLuckyAt = Random.Range (4, 10);
 		for (int i = 0; i < MAXSIZE; i++) {
