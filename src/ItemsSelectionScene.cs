@@ -11,7 +11,7 @@ public class ItemsSelectionScene : MonoBehaviour
         Camera.main.aspect = 2f / 3f;
         TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.bottom);
         // Unlock bands, each mode reading its own saved score: below 3000 opens level 1, 3000 to
-        // 7499 opens levels 1 and 2, and 13500 or more opens all three. A negative score opens
+        // 7499 opens levels 1 and 2, and 7500 or more opens all three. A negative score opens
         // none.
         if (MoodSelectionScene.levelFor == "SnookerBalls")
         {
@@ -31,7 +31,7 @@ public class ItemsSelectionScene : MonoBehaviour
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             }
-            else if (Score >= 13500)
+            else if (Score >= 7500)
             {
                 GameObject.Find("Lock1").GetComponent<Image>().enabled = false;
                 GameObject.Find("Lock2").GetComponent<Image>().enabled = false;
@@ -57,7 +57,7 @@ public class ItemsSelectionScene : MonoBehaviour
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             }
-            else if (Score >= 13500)
+            else if (Score >= 7500)
             {
                 GameObject.Find("Lock1").GetComponent<Image>().enabled = false;
                 GameObject.Find("Lock2").GetComponent<Image>().enabled = false;
@@ -83,7 +83,7 @@ public class ItemsSelectionScene : MonoBehaviour
                 GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
                 GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
             }
-            else if (Score >= 13500)
+            else if (Score >= 7500)
             {
                 GameObject.Find("Lock1").GetComponent<Image>().enabled = false;
                 GameObject.Find("Lock2").GetComponent<Image>().enabled = false;

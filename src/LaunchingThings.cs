@@ -126,10 +126,10 @@ public class LaunchingThings : MonoBehaviour
 	void Update(){
 		LEVEL_TIME -= Time.deltaTime;
 		minutes = Mathf.Floor (LEVEL_TIME / 60).ToString("00");
-		// Seconds come from the float remainder, so 59.6 prints as "60" and a value under 0.5
-		// prints as "00". Loss triggers once minutes and seconds both parse to zero or less, which
-		// can be up to about half a second before LEVEL_TIME actually reaches zero.
-		seconds = ((LEVEL_TIME) % 60).ToString("00");
+		// Seconds are floored like minutes, so 59.6 prints as "59". Loss triggers once minutes and
+		// seconds both parse to zero or less, which can be up to a second before LEVEL_TIME
+		// actually reaches zero.
+		seconds = Mathf.Floor ((LEVEL_TIME) % 60).ToString("00");
 
 		//LossCode
 		if (int.Parse (minutes) <= 0 && int.Parse (seconds) <= 0 && !stopLoseBanner) {
