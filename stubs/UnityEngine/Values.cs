@@ -31,8 +31,6 @@ namespace UnityEngine
         internal static double now;
 
         public static float deltaTime { get; internal set; }
-
-        public static float time { get { return (float)now; } }
     }
 
     public enum KeyCode { Escape }
