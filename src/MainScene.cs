@@ -9,15 +9,24 @@ public class MainScene : MonoBehaviour
     /// its tween call throws.
     /// </summary>
     GameObject[] arrayOfBalls = new GameObject[8];
+    /// <summary>
+    /// The music kept across scene loads; null until the menu first opens.
+    /// </summary>
+    static GameObject bgSound;
     // Use this for initialization
     void Start() {
         // Forces a 2:3 view (0.6666667 is width over height) on every screen so the layout looks
         // the same on all devices.
         Camera.main.aspect = 0.6666667f;
         TeldetixAli.ShowAddBanner(TeldetixAli.TeldetixAdPostion.BottomCenter);
-        GameObject.Find("bgSound").GetComponent<AudioSource>().Play();
-        // Keeps the background music playing through later scene loads.
-        DontDestroyOnLoad(GameObject.Find("bgSound"));
+        // Keeps the background music playing through later scene loads. On a return to the menu
+        // the kept music plays on, and the scene's own bgSound is neither played nor kept.
+        if (bgSound == null)
+        {
+            bgSound = GameObject.Find("bgSound");
+            bgSound.GetComponent<AudioSource>().Play();
+            DontDestroyOnLoad(bgSound);
+        }
         for (int i = 0; i < arrayOfBalls.Length; i++)
         {
             arrayOfBalls[i] = GameObject.Find("SBall" + (i + 1));

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -16,6 +17,9 @@ public class JobTests : GameTest
         Do("wait 0.2");
         Assert.Equal("LevelScelection", Engine.sceneName);
         Assert.Contains("Ad: interstitial shown", Output);
+        Do("key Escape", "wait 0.1");
+        Assert.Equal("MainScene", Engine.sceneName);
+        Assert.Single(Regex.Matches(Output, "Sound: bgSound"));
     }
 
     [Fact]

@@ -156,6 +156,7 @@ public class RuleTests : GameTest
     [InlineData("Cars", 4, "CarsScore", 3000, false, false, true)]
     [InlineData("SnookerBalls", 2, "SnookerBallScore", 7499, false, false, true)]
     [InlineData("Ballons", 3, "BallonScore", 7500, false, false, false)]
+    [InlineData("SnookerBalls", 2, "SnookerBallScore", 13499, false, false, false)]
     [InlineData("Cars", 4, "CarsScore", 8000, false, false, false)]
     public void LevelsOpenByTheModesSavedScore(string mode, int scene, string key, int score, bool lock1, bool lock2, bool lock3)
     {
