@@ -503,7 +503,8 @@ public class ThingDetecting : MonoBehaviour
             GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
 
             // All six bursts and popups are cloned up front, whether or not their list reaches the
-            // index. A burst whose list is skipped is never positioned or played.
+            // index. A burst whose list is skipped is never positioned or played, and its popup is
+            // destroyed at once.
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
@@ -546,6 +547,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text2);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
@@ -569,6 +571,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text3);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
@@ -592,6 +595,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text4);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
@@ -615,6 +619,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
@@ -638,6 +643,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -659,6 +665,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             // Every burst clone, played or not, is destroyed one second after the blast.
@@ -679,8 +686,7 @@ public class ThingDetecting : MonoBehaviour
                 // variable declared outside the loop would leave every callback destroying only
                 // the last popup.
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c1.Remove(tempC1toTap);
@@ -758,6 +764,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text1);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
@@ -781,6 +788,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text3);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
@@ -804,6 +812,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text4);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
@@ -827,6 +836,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
@@ -850,6 +860,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -871,6 +882,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             Destroy(tempPsc1, 1f);
@@ -885,8 +897,7 @@ public class ThingDetecting : MonoBehaviour
             {
                 GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Remove(tempC1toTap);
@@ -954,6 +965,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text1);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1)
             {
 
@@ -977,6 +989,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text2);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
@@ -1000,6 +1013,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text4);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
@@ -1023,6 +1037,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
@@ -1046,6 +1061,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -1067,6 +1083,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             Destroy(tempPsc1, 1f);
@@ -1081,8 +1098,7 @@ public class ThingDetecting : MonoBehaviour
             {
                 GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Remove(tempC1toTap);
@@ -1151,6 +1167,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text1);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1)
             {
 
@@ -1174,6 +1191,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text2);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
@@ -1197,6 +1215,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text3);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
@@ -1220,6 +1239,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
@@ -1243,6 +1263,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -1264,6 +1285,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             Destroy(tempPsc1, 1f);
@@ -1278,8 +1300,7 @@ public class ThingDetecting : MonoBehaviour
             {
                 GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Remove(tempC1toTap);
@@ -1348,6 +1369,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text1);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1)
             {
 
@@ -1371,6 +1393,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text2);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
@@ -1394,6 +1417,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text3);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
@@ -1417,6 +1441,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text4);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
@@ -1440,6 +1465,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -1461,6 +1487,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             Destroy(tempPsc1, 1f);
@@ -1476,8 +1503,7 @@ public class ThingDetecting : MonoBehaviour
             {
                 GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Remove(tempC1toTap);
@@ -1546,6 +1572,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text1);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1)
             {
 
@@ -1569,6 +1596,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text2);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
@@ -1592,6 +1620,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text3);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
@@ -1615,6 +1644,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text4);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
@@ -1638,6 +1668,7 @@ public class ThingDetecting : MonoBehaviour
 
 
             }
+            else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
 				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
@@ -1659,6 +1690,7 @@ public class ThingDetecting : MonoBehaviour
 					});
 				});
 			}
+			else Destroy(text7);
 
 
             Destroy(tempPsc1, 1f);
@@ -1673,8 +1705,7 @@ public class ThingDetecting : MonoBehaviour
             {
                 GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
-                GameObject tempPsToDestroy = new GameObject();
-                tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+                GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
                 tempPsToDestroy.transform.position = tempC1toTap.transform.position;
                 text.transform.position = tempC1toTap.transform.position;
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Remove(tempC1toTap);
@@ -1737,6 +1768,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text1);
 				if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1) {
 
 					c2Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[index];
@@ -1758,6 +1790,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text2);
 				if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1) {
 
 					c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[index];
@@ -1779,6 +1812,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text3);
 				if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1) {
 
 					c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
@@ -1800,6 +1834,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text4);
 				if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1) {
 
 					c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
@@ -1821,6 +1856,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text5);
 				if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1) {
 
 					c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
@@ -1842,6 +1878,7 @@ public class ThingDetecting : MonoBehaviour
 						});
 					});
 				}
+				else Destroy(text6);
 
 				Destroy(tempPsc1, 1f);
 				Destroy(tempPsc2, 1f);
@@ -1856,8 +1893,7 @@ public class ThingDetecting : MonoBehaviour
 				for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count; i++) {
 					GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[i];
 					GameObject text = Instantiate(GameObject.Find("+10"));
-					GameObject tempPsToDestroy = new GameObject();
-					tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
+					GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 					tempPsToDestroy.transform.position = tempC1toTap.transform.position;
 					text.transform.position = tempC1toTap.transform.position;
 					GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Remove(tempC1toTap);
