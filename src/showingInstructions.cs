@@ -4,17 +4,10 @@ using DG.Tweening;
 
 public class showingInstructions : MonoBehaviour
 {
-    public showingInstructions()
-    {
-    }
-
     void Start()
     {
-
-        Camera m = Camera.main;
-
         // Forces a 2:3 width-to-height view regardless of the screen, e.g. 0.6666667 = 400/600.
-        m.aspect = 0.6666667f;
+        Camera.main.aspect = 0.6666667f;
 
         // Unmatched mode values animate no card and leave the instructions static.
         switch (Definations.LevelmodForBalls)
