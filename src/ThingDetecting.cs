@@ -199,17 +199,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c2[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[j];
+								GameObject tempC2toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC2toTap.transform.position;
+								tempText.transform.position = tempC2toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Remove(tempC2toTap);
+								Destroy(tempC2toTap);
 
 								j = -1;
 
@@ -229,17 +229,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c3[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[j];
+								GameObject tempC3toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC3toTap.transform.position;
+								tempText.transform.position = tempC3toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Remove(tempC3toTap);
+								Destroy(tempC3toTap);
 
 								j = -1;
 
@@ -259,17 +259,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c4[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[j];
+								GameObject tempC4toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC4toTap.transform.position;
+								tempText.transform.position = tempC4toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Remove(tempC4toTap);
+								Destroy(tempC4toTap);
 
 								j = -1;
 
@@ -289,17 +289,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c5[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[j];
+								GameObject tempC5toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC5toTap.transform.position;
+								tempText.transform.position = tempC5toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Remove(tempC5toTap);
+								Destroy(tempC5toTap);
 
 								j = -1;
 
@@ -319,17 +319,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c6[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[j];
+								GameObject tempC6toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC6toTap.transform.position;
+								tempText.transform.position = tempC6toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Remove(tempC6toTap);
+								Destroy(tempC6toTap);
 
 								j = -1;
 
@@ -349,17 +349,17 @@ public class ThingDetecting : MonoBehaviour
 						{
 							if (GameObject.Find("bg").GetComponent<LaunchingThings>().c7[j].GetComponent<SpriteRenderer>().sprite.name == GameObject.Find("itemToChange").GetComponent<SpriteRenderer>().sprite.name)
 							{
-								GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[j];
+								GameObject tempC7toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[j];
 								GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
 								GameObject tempText = Instantiate(GameObject.Find("+10"));
 
-								tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-								tempText.transform.position = tempC1toTap.transform.position;
+								tempPsToDestroy.transform.position = tempC7toTap.transform.position;
+								tempText.transform.position = tempC7toTap.transform.position;
 								tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 
 								Destroy(tempPsToDestroy, 1f);
-								GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Remove(tempC1toTap);
-								Destroy(tempC1toTap);
+								GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Remove(tempC7toTap);
+								Destroy(tempC7toTap);
 
 								j = -1;
 
@@ -498,19 +498,17 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c1.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            // Local names are offset from list names here: c1Temp holds the element from c2,
-            // c2Temp from c3, and so on. The textN popups follow the list number instead.
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c2Temp, c3Temp, c4Temp, c5Temp, c6Temp, c7Temp;
 
             // All six bursts and popups are cloned up front, whether or not their list reaches the
             // index. A burst whose list is skipped is never positioned or played, and its popup is
             // destroyed at once.
-            GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text2 = Instantiate(GameObject.Find("+10"));
             GameObject text3 = Instantiate(GameObject.Find("+10"));
@@ -525,16 +523,16 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count - 1)
             {
 
-                c1Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[index];
-                tempPsc1.transform.position = c1Temp.transform.position;
-                text2.transform.position = c1Temp.transform.position;
+                c2Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[index];
+                tempPsc2.transform.position = c2Temp.transform.position;
+                text2.transform.position = c2Temp.transform.position;
 
 
                 // The entry leaves the list before its object is destroyed, so the list never
                 // keeps a destroyed reference.
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c2.RemoveAt(index);
-                Destroy(c1Temp);
-                tempPsc1.GetComponent<ParticleSystem>().Play();
+                Destroy(c2Temp);
+                tempPsc2.GetComponent<ParticleSystem>().Play();
 
 	            text2.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text2.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -551,14 +549,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
-                c2Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[index];
-                tempPsc2.transform.position = c2Temp.transform.position;
-                text3.transform.position = c2Temp.transform.position;
+                c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[index];
+                tempPsc3.transform.position = c3Temp.transform.position;
+                text3.transform.position = c3Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c3.RemoveAt(index);
-                Destroy(c2Temp);
-                tempPsc2.GetComponent<ParticleSystem>().Play();
+                Destroy(c3Temp);
+                tempPsc3.GetComponent<ParticleSystem>().Play();
 
 	            text3.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text3.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -575,14 +573,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
-                c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
-                tempPsc3.transform.position = c3Temp.transform.position;
-                text4.transform.position = c3Temp.transform.position;
+                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
+                tempPsc4.transform.position = c4Temp.transform.position;
+                text4.transform.position = c4Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c4.RemoveAt(index);
-                Destroy(c3Temp);
-                tempPsc3.GetComponent<ParticleSystem>().Play();
+                Destroy(c4Temp);
+                tempPsc4.GetComponent<ParticleSystem>().Play();
 
 	            text4.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text4.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -599,14 +597,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
-                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
-                tempPsc4.transform.position = c4Temp.transform.position;
-                text5.transform.position = c4Temp.transform.position;
+                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
+                tempPsc5.transform.position = c5Temp.transform.position;
+                text5.transform.position = c5Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c5.RemoveAt(index);
-                Destroy(c4Temp);
-                tempPsc4.GetComponent<ParticleSystem>().Play();
+                Destroy(c5Temp);
+                tempPsc5.GetComponent<ParticleSystem>().Play();
 
 	            text5.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text5.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -623,14 +621,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
-                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
-                tempPsc5.transform.position = c5Temp.transform.position;
-                text6.transform.position = c5Temp.transform.position;
+                c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
+                tempPsc6.transform.position = c6Temp.transform.position;
+                text6.transform.position = c6Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.RemoveAt(index);
-                Destroy(c5Temp);
-                tempPsc5.GetComponent<ParticleSystem>().Play();
+                Destroy(c6Temp);
+                tempPsc6.GetComponent<ParticleSystem>().Play();
 
 	            text6.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text6.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -646,14 +644,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -669,12 +667,12 @@ public class ThingDetecting : MonoBehaviour
 
 
             // Every burst clone, played or not, is destroyed one second after the blast.
-            Destroy(tempPsc1, 1f);
             Destroy(tempPsc2, 1f);
             Destroy(tempPsc3, 1f);
             Destroy(tempPsc4, 1f);
             Destroy(tempPsc5, 1f);
             Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
 
             // The bomb's own list is emptied last. The bomb is one of its elements, so this loop
@@ -724,14 +722,14 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c2.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c1Temp, c3Temp, c4Temp, c5Temp, c6Temp, c7Temp;
 
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
-            GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text1 = Instantiate(GameObject.Find("+10"));
             GameObject text3 = Instantiate(GameObject.Find("+10"));
@@ -739,8 +737,6 @@ public class ThingDetecting : MonoBehaviour
             GameObject text5 = Instantiate(GameObject.Find("+10"));
             GameObject text6 = Instantiate(GameObject.Find("+10"));
             GameObject text7 = Instantiate(GameObject.Find("+10"));
-            // From here c1Temp holds c1's element, but c2Temp holds c3's; the name offset starts
-            // after the bomb's own list.
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c1.Count - 1)
             {
 
@@ -768,14 +764,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count - 1)
             {
 
-                c2Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[index];
-                tempPsc2.transform.position = c2Temp.transform.position;
-                text3.transform.position = c2Temp.transform.position;
+                c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[index];
+                tempPsc3.transform.position = c3Temp.transform.position;
+                text3.transform.position = c3Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c3.RemoveAt(index);
-                Destroy(c2Temp);
-                tempPsc2.GetComponent<ParticleSystem>().Play();
+                Destroy(c3Temp);
+                tempPsc3.GetComponent<ParticleSystem>().Play();
 
 	            text3.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text3.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -792,14 +788,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
-                c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
-                tempPsc3.transform.position = c3Temp.transform.position;
-                text4.transform.position = c3Temp.transform.position;
+                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
+                tempPsc4.transform.position = c4Temp.transform.position;
+                text4.transform.position = c4Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c4.RemoveAt(index);
-                Destroy(c3Temp);
-                tempPsc3.GetComponent<ParticleSystem>().Play();
+                Destroy(c4Temp);
+                tempPsc4.GetComponent<ParticleSystem>().Play();
 
 	            text4.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text4.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -816,14 +812,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
-                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
-                tempPsc4.transform.position = c4Temp.transform.position;
-                text5.transform.position = c4Temp.transform.position;
+                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
+                tempPsc5.transform.position = c5Temp.transform.position;
+                text5.transform.position = c5Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c5.RemoveAt(index);
-                Destroy(c4Temp);
-                tempPsc4.GetComponent<ParticleSystem>().Play();
+                Destroy(c5Temp);
+                tempPsc5.GetComponent<ParticleSystem>().Play();
 
 	            text5.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text5.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -840,14 +836,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
-                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
-                tempPsc5.transform.position = c5Temp.transform.position;
-                text6.transform.position = c5Temp.transform.position;
+                c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
+                tempPsc6.transform.position = c6Temp.transform.position;
+                text6.transform.position = c6Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.RemoveAt(index);
-                Destroy(c5Temp);
-                tempPsc5.GetComponent<ParticleSystem>().Play();
+                Destroy(c6Temp);
+                tempPsc6.GetComponent<ParticleSystem>().Play();
 
 	            text6.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text6.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -863,14 +859,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -886,22 +882,22 @@ public class ThingDetecting : MonoBehaviour
 
 
             Destroy(tempPsc1, 1f);
-            Destroy(tempPsc2, 1f);
             Destroy(tempPsc3, 1f);
             Destroy(tempPsc4, 1f);
             Destroy(tempPsc5, 1f);
             Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
             // Empties all of c2, the bomb included, with the same restart-at-zero scan.
             for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Count; i++)
             {
-                GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[i];
+                GameObject tempC2toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c2[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
                 GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-                tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-                text.transform.position = tempC1toTap.transform.position;
-                GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Remove(tempC1toTap);
-                Destroy(tempC1toTap);
+                tempPsToDestroy.transform.position = tempC2toTap.transform.position;
+                text.transform.position = tempC2toTap.transform.position;
+                GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Remove(tempC2toTap);
+                Destroy(tempC2toTap);
                 tempPsToDestroy.GetComponent<ParticleSystem>().Play();
                 Destroy(tempPsToDestroy, 1f);
                 i = -1;
@@ -927,14 +923,14 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c3.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c1Temp, c2Temp, c4Temp, c5Temp, c6Temp, c7Temp;
 
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
-            GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text1 = Instantiate(GameObject.Find("+10"));
             GameObject text2 = Instantiate(GameObject.Find("+10"));
@@ -993,14 +989,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count - 1)
             {
 
-                c3Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
-                tempPsc3.transform.position = c3Temp.transform.position;
-                text4.transform.position = c3Temp.transform.position;
+                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[index];
+                tempPsc4.transform.position = c4Temp.transform.position;
+                text4.transform.position = c4Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c4.RemoveAt(index);
-                Destroy(c3Temp);
-                tempPsc3.GetComponent<ParticleSystem>().Play();
+                Destroy(c4Temp);
+                tempPsc4.GetComponent<ParticleSystem>().Play();
 
 	            text4.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text4.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1017,14 +1013,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
-                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
-                tempPsc4.transform.position = c4Temp.transform.position;
-                text5.transform.position = c4Temp.transform.position;
+                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
+                tempPsc5.transform.position = c5Temp.transform.position;
+                text5.transform.position = c5Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c5.RemoveAt(index);
-                Destroy(c4Temp);
-                tempPsc4.GetComponent<ParticleSystem>().Play();
+                Destroy(c5Temp);
+                tempPsc5.GetComponent<ParticleSystem>().Play();
 
 	            text5.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text5.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1041,14 +1037,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
-                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
-                tempPsc5.transform.position = c5Temp.transform.position;
-                text6.transform.position = c5Temp.transform.position;
+                c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
+                tempPsc6.transform.position = c6Temp.transform.position;
+                text6.transform.position = c6Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.RemoveAt(index);
-                Destroy(c5Temp);
-                tempPsc5.GetComponent<ParticleSystem>().Play();
+                Destroy(c6Temp);
+                tempPsc6.GetComponent<ParticleSystem>().Play();
 
 	            text6.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text6.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1064,14 +1060,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -1088,21 +1084,21 @@ public class ThingDetecting : MonoBehaviour
 
             Destroy(tempPsc1, 1f);
             Destroy(tempPsc2, 1f);
-            Destroy(tempPsc3, 1f);
             Destroy(tempPsc4, 1f);
             Destroy(tempPsc5, 1f);
             Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
             // Empties all of c3, the bomb included. Its items score 10 each as their popups land.
             for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Count; i++)
             {
-                GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[i];
+                GameObject tempC3toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c3[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
                 GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-                tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-                text.transform.position = tempC1toTap.transform.position;
-                GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Remove(tempC1toTap);
-                Destroy(tempC1toTap);
+                tempPsToDestroy.transform.position = tempC3toTap.transform.position;
+                text.transform.position = tempC3toTap.transform.position;
+                GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Remove(tempC3toTap);
+                Destroy(tempC3toTap);
                 tempPsToDestroy.GetComponent<ParticleSystem>().Play();
                 Destroy(tempPsToDestroy, 1f);
                 i = -1;
@@ -1128,14 +1124,14 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c4.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c1Temp, c2Temp, c3Temp, c5Temp, c6Temp, c7Temp;
 
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
-            GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text1 = Instantiate(GameObject.Find("+10"));
             GameObject text2 = Instantiate(GameObject.Find("+10"));
@@ -1219,14 +1215,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count - 1)
             {
 
-                c4Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
-                tempPsc4.transform.position = c4Temp.transform.position;
-                text5.transform.position = c4Temp.transform.position;
+                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[index];
+                tempPsc5.transform.position = c5Temp.transform.position;
+                text5.transform.position = c5Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c5.RemoveAt(index);
-                Destroy(c4Temp);
-                tempPsc4.GetComponent<ParticleSystem>().Play();
+                Destroy(c5Temp);
+                tempPsc5.GetComponent<ParticleSystem>().Play();
 
 	            text5.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text5.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1243,14 +1239,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
-                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
-                tempPsc5.transform.position = c5Temp.transform.position;
-                text6.transform.position = c5Temp.transform.position;
+                c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
+                tempPsc6.transform.position = c6Temp.transform.position;
+                text6.transform.position = c6Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.RemoveAt(index);
-                Destroy(c5Temp);
-                tempPsc5.GetComponent<ParticleSystem>().Play();
+                Destroy(c6Temp);
+                tempPsc6.GetComponent<ParticleSystem>().Play();
 
 	            text6.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text6.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1266,14 +1262,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -1291,20 +1287,20 @@ public class ThingDetecting : MonoBehaviour
             Destroy(tempPsc1, 1f);
             Destroy(tempPsc2, 1f);
             Destroy(tempPsc3, 1f);
-            Destroy(tempPsc4, 1f);
             Destroy(tempPsc5, 1f);
             Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
             // Empties all of c4, the bomb included, taking element 0 each pass.
             for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Count; i++)
             {
-                GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[i];
+                GameObject tempC4toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c4[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
                 GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-                tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-                text.transform.position = tempC1toTap.transform.position;
-                GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Remove(tempC1toTap);
-                Destroy(tempC1toTap);
+                tempPsToDestroy.transform.position = tempC4toTap.transform.position;
+                text.transform.position = tempC4toTap.transform.position;
+                GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Remove(tempC4toTap);
+                Destroy(tempC4toTap);
                 tempPsToDestroy.GetComponent<ParticleSystem>().Play();
                 Destroy(tempPsToDestroy, 1f);
                 i = -1;
@@ -1330,14 +1326,14 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c5.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c6Temp, c7Temp;
 
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
-            GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text1 = Instantiate(GameObject.Find("+10"));
             GameObject text2 = Instantiate(GameObject.Find("+10"));
@@ -1445,14 +1441,14 @@ public class ThingDetecting : MonoBehaviour
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count - 1)
             {
 
-                c5Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
-                tempPsc5.transform.position = c5Temp.transform.position;
-                text6.transform.position = c5Temp.transform.position;
+                c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[index];
+                tempPsc6.transform.position = c6Temp.transform.position;
+                text6.transform.position = c6Temp.transform.position;
 
 
                 GameObject.Find("bg").GetComponent<LaunchingThings>().c6.RemoveAt(index);
-                Destroy(c5Temp);
-                tempPsc5.GetComponent<ParticleSystem>().Play();
+                Destroy(c6Temp);
+                tempPsc6.GetComponent<ParticleSystem>().Play();
 
 	            text6.transform.DOScale(1f, 0.5f).OnComplete(() => {
 		            text6.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
@@ -1468,14 +1464,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text6);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -1494,20 +1490,20 @@ public class ThingDetecting : MonoBehaviour
             Destroy(tempPsc2, 1f);
             Destroy(tempPsc3, 1f);
             Destroy(tempPsc4, 1f);
-            Destroy(tempPsc5, 1f);
             Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
 
             // Empties all of c5, the bomb included.
             for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Count; i++)
             {
-                GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[i];
+                GameObject tempC5toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c5[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
                 GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-                tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-                text.transform.position = tempC1toTap.transform.position;
-                GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Remove(tempC1toTap);
-                Destroy(tempC1toTap);
+                tempPsToDestroy.transform.position = tempC5toTap.transform.position;
+                text.transform.position = tempC5toTap.transform.position;
+                GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Remove(tempC5toTap);
+                Destroy(tempC5toTap);
                 tempPsToDestroy.GetComponent<ParticleSystem>().Play();
                 Destroy(tempPsToDestroy, 1f);
                 i = -1;
@@ -1533,14 +1529,14 @@ public class ThingDetecting : MonoBehaviour
             int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c6.IndexOf(temp);
             Debug.Log("index = " + index);
 
-            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
+            GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c7Temp;
 
             GameObject tempPsc1 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc2 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc3 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc4 = Instantiate(GameObject.Find("Hit_PS"));
             GameObject tempPsc5 = Instantiate(GameObject.Find("Hit_PS"));
-            GameObject tempPsc6 = Instantiate(GameObject.Find("Hit_PS"));
+            GameObject tempPsc7 = Instantiate(GameObject.Find("Hit_PS"));
 
             GameObject text1 = Instantiate(GameObject.Find("+10"));
             GameObject text2 = Instantiate(GameObject.Find("+10"));
@@ -1671,14 +1667,14 @@ public class ThingDetecting : MonoBehaviour
             else Destroy(text5);
             if (index <= GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count - 1) {
 
-				c6Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
-				tempPsc6.transform.position = c6Temp.transform.position;
-				text7.transform.position = c6Temp.transform.position;
+				c7Temp = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[index];
+				tempPsc7.transform.position = c7Temp.transform.position;
+				text7.transform.position = c7Temp.transform.position;
 
 
 				GameObject.Find("bg").GetComponent<LaunchingThings>().c7.RemoveAt(index);
-				Destroy(c6Temp);
-				tempPsc6.GetComponent<ParticleSystem>().Play();
+				Destroy(c7Temp);
+				tempPsc7.GetComponent<ParticleSystem>().Play();
 
 				text7.transform.DOScale(1f, 0.5f).OnComplete(() =>
 				{
@@ -1698,18 +1694,18 @@ public class ThingDetecting : MonoBehaviour
             Destroy(tempPsc3, 1f);
             Destroy(tempPsc4, 1f);
             Destroy(tempPsc5, 1f);
-            Destroy(tempPsc6, 1f);
+            Destroy(tempPsc7, 1f);
 
             // Empties all of c6, the bomb included.
             for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Count; i++)
             {
-                GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[i];
+                GameObject tempC6toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c6[i];
                 GameObject text = Instantiate(GameObject.Find("+10"));
                 GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-                tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-                text.transform.position = tempC1toTap.transform.position;
-                GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Remove(tempC1toTap);
-                Destroy(tempC1toTap);
+                tempPsToDestroy.transform.position = tempC6toTap.transform.position;
+                text.transform.position = tempC6toTap.transform.position;
+                GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Remove(tempC6toTap);
+                Destroy(tempC6toTap);
                 tempPsToDestroy.GetComponent<ParticleSystem>().Play();
                 Destroy(tempPsToDestroy, 1f);
                 i = -1;
@@ -1891,13 +1887,13 @@ public class ThingDetecting : MonoBehaviour
 				// Empties all of c7, the bomb included. An object that shared the bomb's index
 				// elsewhere is already gone by now.
 				for (int i = 0; i < GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Count; i++) {
-					GameObject tempC1toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[i];
+					GameObject tempC7toTap = GameObject.Find("bg").GetComponent<LaunchingThings>().c7[i];
 					GameObject text = Instantiate(GameObject.Find("+10"));
 					GameObject tempPsToDestroy = Instantiate(GameObject.Find("Hit_PS"));
-					tempPsToDestroy.transform.position = tempC1toTap.transform.position;
-					text.transform.position = tempC1toTap.transform.position;
-					GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Remove(tempC1toTap);
-					Destroy(tempC1toTap);
+					tempPsToDestroy.transform.position = tempC7toTap.transform.position;
+					text.transform.position = tempC7toTap.transform.position;
+					GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Remove(tempC7toTap);
+					Destroy(tempC7toTap);
 					tempPsToDestroy.GetComponent<ParticleSystem>().Play();
 					Destroy(tempPsToDestroy, 1f);
 					i = -1;
