@@ -385,9 +385,9 @@ public class LaunchingThings : MonoBehaviour
 		Invoke ("FireObject", SHOOTING_SPEED);
 	}
 
-	public void checkGameOver (GameObject Thing, int randomThing)
+	public void checkGameOver (GameObject Thing, int column)
 	{
-		switch (randomThing) {
+		switch (column) {
 		case 1:
 			c1.Add(Thing);
 			Debug.Log ("Size of c1 = "+c1.Count);

@@ -1,4 +1,3 @@
-using System;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
@@ -57,14 +56,14 @@ public class ThingDetecting : MonoBehaviour
 					// GameObject.Find returns only active objects. The templates "+10", "-5" and
 					// "Hit_PS" must stay active in the scene, or the lookup gives null and the
 					// clone cannot be made.
-					GameObject minusTemp = Instantiate(GameObject.Find("+10"));
-					minusTemp.transform.position = gameObject.transform.position;
+					GameObject plusTemp = Instantiate(GameObject.Find("+10"));
+					plusTemp.transform.position = gameObject.transform.position;
 					// The popup grows to scale 1 over 0.5 s, then makes one jump, 1 unit high, to
 					// the fixed point over 1 s. The score changes and the popup is destroyed only
 					// when that jump completes.
-					minusTemp.transform.DOScale(1f, 0.5f).OnComplete(() =>{
-						minusTemp.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
-							Destroy(minusTemp);
+					plusTemp.transform.DOScale(1f, 0.5f).OnComplete(() =>{
+						plusTemp.transform.DOJump(new Vector3(-2.22f, 4.05f, 0f), 1f, 1, 1f).OnComplete(() => {
+							Destroy(plusTemp);
 							// int.Parse throws a FormatException if the label holds anything but
 							// an integer. It accepts a leading minus, so negative scores left by
 							// wrong taps, such as "-5", still parse.
@@ -492,10 +491,9 @@ public class ThingDetecting : MonoBehaviour
         // which list is emptied and which six are cut at the index.
         if (GameObject.Find("bg").GetComponent<LaunchingThings>().c1.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // IndexOf gives the bomb's first position in c1. That same position is taken out of
             // each other list.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c1.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c1.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c2Temp, c3Temp, c4Temp, c5Temp, c6Temp, c7Temp;
@@ -716,10 +714,9 @@ public class ThingDetecting : MonoBehaviour
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c2.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // Here the bomb is in c2. c1 and c3..c7 lose their element at this index, and c2 is
             // emptied below.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c2.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c2.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c1Temp, c3Temp, c4Temp, c5Temp, c6Temp, c7Temp;
@@ -917,10 +914,9 @@ public class ThingDetecting : MonoBehaviour
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c3.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // Here the bomb is in c3. c1, c2 and c4..c7 are cut at this index, and c3 is emptied
             // below.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c3.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c3.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c1Temp, c2Temp, c4Temp, c5Temp, c6Temp, c7Temp;
@@ -1118,10 +1114,9 @@ public class ThingDetecting : MonoBehaviour
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c4.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // Here the bomb is in c4. c1..c3 and c5..c7 are cut at this index, and c4 is emptied
             // below.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c4.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c4.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c1Temp, c2Temp, c3Temp, c5Temp, c6Temp, c7Temp;
@@ -1320,10 +1315,9 @@ public class ThingDetecting : MonoBehaviour
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c5.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // Here the bomb is in c5. c1..c4, c6 and c7 are cut at this index, and c5 is emptied
             // below.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c5.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c5.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c1Temp, c2Temp, c3Temp, c4Temp, c6Temp, c7Temp;
@@ -1523,10 +1517,9 @@ public class ThingDetecting : MonoBehaviour
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c6.Contains(bomb) == true)
         {
-            GameObject temp = bomb;
             // Here the bomb is in c6. c1..c5 and c7 are cut at this index, and c6 is emptied
             // below.
-            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c6.IndexOf(temp);
+            int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c6.IndexOf(bomb);
             Debug.Log("index = " + index);
 
             GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c7Temp;
@@ -1722,10 +1715,9 @@ public class ThingDetecting : MonoBehaviour
         }
 
         else if (GameObject.Find("bg").GetComponent<LaunchingThings>().c7.Contains(bomb) == true) {
-				GameObject temp = bomb;
 				// Here the bomb is in c7. The other lists are c1..c6, so in this branch alone the
 				// local names match their list numbers.
-				int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c7.IndexOf(temp);
+				int index = GameObject.Find("bg").GetComponent<LaunchingThings>().c7.IndexOf(bomb);
 				Debug.Log("index = " + index);
 
 				GameObject c1Temp, c2Temp, c3Temp, c4Temp, c5Temp, c6Temp;
